@@ -967,7 +967,6 @@ namespace RenroVex
             this.toolStrip12.Size = new System.Drawing.Size(523, 25);
             this.toolStrip12.TabIndex = 1;
             this.toolStrip12.Text = "toolStrip12";
-            this.toolStrip12.Visible = false;
             // 
             // toolStripLabelGrabInterval
             // 

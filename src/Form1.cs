@@ -224,7 +224,7 @@ namespace RenroVex
                 for (int i = 0; i < allTaskDirectory.Length; i++)
                 {
                     // The task name is the last path segment of each workspace subfolder.
-                    string[] taskName = allTaskDirectory[i].Split('\\');
+                    string[] taskName = allTaskDirectory[i].Split('\\', '/');
                     if (taskName.Length > 0)
                     {
                         LoadTaskByName(taskName[taskName.Length - 1]);
