@@ -42,7 +42,7 @@ namespace RenroVex.Lib
         /// </summary>
         public string ExecuteText()
         {
-            string text = ScriptPattern.Replace(m_strHtml, "");
+            string text = Regex.Replace(ScriptPattern.Replace(m_strHtml, ""), @"\s+", " ");
             text = BlockPattern.Replace(text, "\n");
             text = CellTagPattern.Replace(text, " ");
             StringBuilder sb = new StringBuilder();
