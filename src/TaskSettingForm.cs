@@ -67,7 +67,7 @@ namespace RenroVex
         /// </summary>
         private void SaveSettings(string taskName)
         {
-            UserSettings.SetValue(taskName, OptionsType.DownloadType, ((int)Helper.ConvertToDownloadType(comboBoxDownloadType.SelectedIndex)).ToString());
+            UserSettings.SetValue(taskName, OptionsType.DownloadType, comboBoxDownloadType.SelectedIndex.ToString());
             UserSettings.SetUrlsSpecified(taskName, GetUrls());
             UserSettings.SetValue(taskName, OptionsType.IntervalBetweenTwoGrabTasks, numericUpDownGrabInterval.Value.ToString());
             UserSettings.SetValue(taskName, OptionsType.GrapType, comboBoxGrabType.Text);

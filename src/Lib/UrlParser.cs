@@ -70,8 +70,8 @@ namespace RenroVex.Lib
                     }
                   
                     
-                    // The depth and length tests read the current page, not the link, so a page at
-                    // the depth limit or with a long URL yields an empty list.
+                    // The depth test reads the current page, so a page at the depth limit yields an
+                    // empty list.
                     if (m_dri.WebDepth >= m_options.WebDepth)
                     {
                         
@@ -79,7 +79,7 @@ namespace RenroVex.Lib
                     }
 
                     //链接最大长度
-                    if (m_dri.Url.Length > m_options.MaxLinkLength)
+                    if (matchURL.Length > m_options.MaxLinkLength)
                     {
                         
                         continue;

@@ -32,7 +32,7 @@ namespace RenroVex.Tests
             Assert.Contains("http://other.example/", Links(page, 0, Options(keepSameServer: false)));
             Assert.Equal(new[] { "http://127.0.0.1/docs/p.png" }, Links("http://127.0.0.1/x/index.html", 0, Options(folder: "/docs")));
             Assert.Empty(Links(page, 5, Options(depth: 5)));
-            Assert.Empty(Links(page, 0, Options(length: page.Length - 1)));
+            Assert.Equal(new[] { "http://127.0.0.1/docs/p.png" }, Links(page, 0, Options(length: "http://127.0.0.1/docs/p.png".Length)));
         }
 
         [Fact]
