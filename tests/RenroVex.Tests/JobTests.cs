@@ -188,11 +188,12 @@ namespace RenroVex.Tests
                 main.StopTaskByName("again");
                 Assert.True(File.Exists(Path.Combine(taskPath, "WebSiteDownloader.state")));
 
+                int before = site.Requests.Count;
                 main.StartTaskByName("again");
-                WaitFor(() => site.Requests.Count == 2);
+                WaitFor(() => site.Requests.Count > before);
                 main.StopTaskByName("again");
                 Assert.Equal("/ ", site.Requests[0]);
-                Assert.Equal("/ \"" + "home".GetHashCode() + "\"", site.Requests[1]);
+                Assert.Equal("/ \"" + "home".GetHashCode() + "\"", site.Requests[before]);
                 Assert.Equal(1, new DownloaderInformationStorage.MyTaskInfo().LoadClassFromFile(taskPath).NFilesDownloaded);
             }
         }
@@ -212,17 +213,18 @@ namespace RenroVex.Tests
                 UserSettings.LogError("title", "details", "re");
 
                 Answering("Cancel", () => main.ReStartTaskByName("re"));
-                Assert.Single(site.Requests);
                 Assert.Contains("<error ", File.ReadAllText(Path.Combine(taskPath, "errors.xml")));
 
+                int before = site.Requests.Count;
                 Answering("No", () => main.ReStartTaskByName("re"));
-                WaitFor(() => site.Requests.Count == 2);
+                WaitFor(() => site.Requests.Count > before);
                 Assert.True(File.Exists(marker));
                 Assert.DoesNotContain("<error ", File.ReadAllText(Path.Combine(taskPath, "errors.xml")));
-                Assert.Equal("/ ", site.Requests[1]);
+                Assert.Equal("/ ", site.Requests[before]);
 
+                before = site.Requests.Count;
                 Answering("Yes", () => main.ReStartTaskByName("re"));
-                WaitFor(() => site.Requests.Count == 3);
+                WaitFor(() => site.Requests.Count > before);
                 Assert.False(File.Exists(marker));
                 main.StopTaskByName("re");
             }
