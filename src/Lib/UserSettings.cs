@@ -16,6 +16,9 @@ namespace RenroVex.Lib
     {
         private const string WORKSPACE_TAG = "app_workspace";
 
+        //下载线程同时写日志文件, 读写日志时持有此锁
+        private static object m_logLock = new object();
+
         /// <summary>
         /// Reads the workspace from the per-user application registry key. If nothing is stored, or
         /// the stored value is empty, it falls back to the process's current directory, and that
@@ -388,7 +391,10 @@ namespace RenroVex.Lib
                 string workspace = GetWorkspaceValue();
                 string logFile = workspace + @"\" + taskName + @"\errors.xml";
                 XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(logFile);
+                using (MyLock myLock = new MyLock(m_logLock))
+                {
+                    xmlDoc.Load(logFile);
+                }
                 //加载节点
                 XmlNode xn = xmlDoc.SelectSingleNode("errors");
                 //解析节点
@@ -428,7 +434,10 @@ namespace RenroVex.Lib
                 XmlDocument xmlDoc = new XmlDocument();
                 string workspace = GetWorkspaceValue();
                 string logFile = workspace + @"\" + taskName + @"\histories.xml";
-                xmlDoc.Load(logFile);
+                using (MyLock myLock = new MyLock(m_logLock))
+                {
+                    xmlDoc.Load(logFile);
+                }
                 //加载节点
                 XmlNode xn = xmlDoc.SelectSingleNode("histories");
                 //解析节点
@@ -670,19 +679,22 @@ namespace RenroVex.Lib
         {
             try
             {
-                string workspace = GetWorkspaceValue();
-                string logFile = workspace + @"\" + taskName + @"\errors.xml";
-                XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(logFile);
-                XmlNode xn = xmlDoc.SelectSingleNode("errors");
-                XmlElement newError = xmlDoc.CreateElement("error");
-                // The time is written with the current culture's format. It is read back only on
-                // display, and reading it under a different culture may fail.
-                newError.SetAttribute("time", (DateTime.Now).ToString());
-                newError.SetAttribute("title", strTitle);
-                newError.SetAttribute("details", strDetails);
-                xn.AppendChild(newError);
-                xmlDoc.Save(logFile);
+                using (MyLock myLock = new MyLock(m_logLock))
+                {
+                    string workspace = GetWorkspaceValue();
+                    string logFile = workspace + @"\" + taskName + @"\errors.xml";
+                    XmlDocument xmlDoc = new XmlDocument();
+                    xmlDoc.Load(logFile);
+                    XmlNode xn = xmlDoc.SelectSingleNode("errors");
+                    XmlElement newError = xmlDoc.CreateElement("error");
+                    // The time is written with the current culture's format. It is read back only on
+                    // display, and reading it under a different culture may fail.
+                    newError.SetAttribute("time", (DateTime.Now).ToString());
+                    newError.SetAttribute("title", strTitle);
+                    newError.SetAttribute("details", strDetails);
+                    xn.AppendChild(newError);
+                    xmlDoc.Save(logFile);
+                }
             }
             catch { }
         }
@@ -691,20 +703,23 @@ namespace RenroVex.Lib
         {
             try
             {
-                string workspace = GetWorkspaceValue();
-                string logFile = workspace + @"\" + taskName + @"\histories.xml";
-                XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(logFile);
-                XmlNode xn = xmlDoc.SelectSingleNode("histories");
-                XmlElement newError = xmlDoc.CreateElement("history");
-                newError.SetAttribute("title", title);
-                newError.SetAttribute("details", details);
-                // Attributes are written in the order title, details, time. The display code reads
-                // them by index, so changing this order changes which value is shown in each
-                // column.
-                newError.SetAttribute("time", (DateTime.Now).ToString());
-                xn.AppendChild(newError);
-                xmlDoc.Save(logFile);
+                using (MyLock myLock = new MyLock(m_logLock))
+                {
+                    string workspace = GetWorkspaceValue();
+                    string logFile = workspace + @"\" + taskName + @"\histories.xml";
+                    XmlDocument xmlDoc = new XmlDocument();
+                    xmlDoc.Load(logFile);
+                    XmlNode xn = xmlDoc.SelectSingleNode("histories");
+                    XmlElement newError = xmlDoc.CreateElement("history");
+                    newError.SetAttribute("title", title);
+                    newError.SetAttribute("details", details);
+                    // Attributes are written in the order title, details, time. The display code reads
+                    // them by index, so changing this order changes which value is shown in each
+                    // column.
+                    newError.SetAttribute("time", (DateTime.Now).ToString());
+                    xn.AppendChild(newError);
+                    xmlDoc.Save(logFile);
+                }
             }
             catch { }
         }

@@ -273,6 +273,27 @@ namespace RenroVex.Tests
         }
 
         [Fact]
+        public void History_keeps_every_entry_that_ten_download_threads_log_at_once()
+        {
+            using (TestSite site = new TestSite())
+            {
+                string taskPath = site.Task("many", site.Root);
+                Thread[] threads = Enumerable.Range(0, 10).Select(t => new Thread(() =>
+                {
+                    for (int i = 0; i < 5; i++)
+                    {
+                        UserSettings.LogHistory(site.Root + t + "-" + i + ".html", System.DateTime.Now.ToString(), "many");
+                    }
+                })).ToArray();
+                foreach (Thread thread in threads) thread.Start();
+                foreach (Thread thread in threads) thread.Join();
+                XmlDocument histories = new XmlDocument();
+                histories.Load(Path.Combine(taskPath, "histories.xml"));
+                Assert.Equal(50, histories.SelectNodes("histories/history").Count);
+            }
+        }
+
+        [Fact]
         public void Downloaded_files_show_as_a_tree_and_a_page_shows_its_source()
         {
             using (TestSite site = new TestSite())
