@@ -152,6 +152,7 @@ namespace RenroVex
             // 
             // textBoxUrls
             // 
+            this.textBoxUrls.AcceptsReturn = true;
             this.textBoxUrls.Location = new System.Drawing.Point(120, 76);
             this.textBoxUrls.Multiline = true;
             this.textBoxUrls.Name = "textBoxUrls";
