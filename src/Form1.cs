@@ -59,9 +59,8 @@ namespace RenroVex
         private void Form1_Load(object sender, EventArgs e)
         {
             tasks = new SortedList<string, WebsiteDownloader>();
-            // Download events and the history-loading thread write to list views and labels from
-            // threads other than the UI thread. This setting stops WinForms from throwing on those
-            // calls.
+            // The history-loading thread writes to a list view from a thread other than the UI
+            // thread. This setting stops WinForms from throwing on those calls.
             CheckForIllegalCrossThreadCalls = false;
             // Hidden until LoadTaskByName finds at least one valid task folder.
             splitContainer1.Panel1Collapsed = true;
@@ -118,6 +117,13 @@ namespace RenroVex
         /// <param name="e"></param>
         private void DownLoadingPageInfoShow(object sender, WebsiteDownloader.DownLoadingEventArgs e)
         {
+            // The download threads raise this event; under Mono a list view changed from several
+            // threads at once corrupts GDI+ and ends the program, so the grid is changed on the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new WebsiteDownloader.DownLoadingEventHandler(DownLoadingPageInfoShow), sender, e);
+                return;
+            }
             // Events from tasks other than the selected one are ignored, so the grid only ever
             // shows one task's threads.
             if (CurrentTaskName == e.TaskName)
