@@ -59,8 +59,10 @@ namespace RenroVex
         private void Form1_Load(object sender, EventArgs e)
         {
             tasks = new SortedList<string, WebsiteDownloader>();
-            // The history-loading thread writes to a list view from a thread other than the UI
-            // thread. This setting stops WinForms from throwing on those calls.
+            // Download events and the history-loading thread run on threads other than the UI
+            // thread and hand their list view changes to it, because under Mono a list view changed
+            // from another thread corrupts GDI+ and ends the program. This setting stops WinForms
+            // from throwing on cross-thread calls.
             CheckForIllegalCrossThreadCalls = false;
             // Hidden until LoadTaskByName finds at least one valid task folder.
             splitContainer1.Panel1Collapsed = true;
@@ -117,8 +119,7 @@ namespace RenroVex
         /// <param name="e"></param>
         private void DownLoadingPageInfoShow(object sender, WebsiteDownloader.DownLoadingEventArgs e)
         {
-            // The download threads raise this event; under Mono a list view changed from several
-            // threads at once corrupts GDI+ and ends the program, so the grid is changed on the UI thread.
+            // The download threads raise this event; the grid is changed on the UI thread.
             if (InvokeRequired)
             {
                 BeginInvoke(new WebsiteDownloader.DownLoadingEventHandler(DownLoadingPageInfoShow), sender, e);
@@ -956,8 +957,12 @@ namespace RenroVex
         private void ShowUpdateRun(Object ut)
         {
             // CurrentTaskName is read when the thread runs, not when it was requested, so the list
-            // follows whatever task is selected at that moment.
-            UserSettings.ShowHistoriesInListView(ref this.listViewHistories, CurrentTaskName, ((UpdateType)ut).upi);
+            // follows whatever task is selected at that moment. The list view is filled on the UI
+            // thread, as the download events are.
+            Invoke(new MethodInvoker(delegate
+            {
+                UserSettings.ShowHistoriesInListView(ref this.listViewHistories, CurrentTaskName, ((UpdateType)ut).upi);
+            }));
         }
 
         #region 状态控制
