@@ -416,6 +416,7 @@ namespace RenroVex.Lib
         /// </summary>
         private void Downloading(DownloadedResourceInformation dri)
         {
+            HttpWebRequest myHttpWebRequest = null;
             try
             {
                 Uri requestUri = new Uri(dri.Url);
@@ -423,7 +424,7 @@ namespace RenroVex.Lib
                     this, new DownLoadingEventArgs(dri, DownLoadingEventArgs.ThreadRunState.Connecting, "0%", "Connect", Thread.CurrentThread.Name, m_websiteDownloaderOptions.TaskName, 0));
 
                 // Prepare the web page we will be asking for	
-                HttpWebRequest myHttpWebRequest = (HttpWebRequest)WebRequest.Create(requestUri);
+                myHttpWebRequest = (HttpWebRequest)WebRequest.Create(requestUri);
                 myHttpWebRequest.Method = "GET";
                 //set timeout 
                 myHttpWebRequest.Timeout = m_websiteDownloaderOptions.RequestTimeout * 1000;
@@ -685,6 +686,9 @@ namespace RenroVex.Lib
             }
             catch (WebException e)
             {
+                // Under Mono a stop's abort arrives here; aborting the request frees its connection
+                // to the host for the next start.
+                myHttpWebRequest.Abort();
                 //报错下载
                 UserSettings.LogError("下载"+dri.Url, e.Message, m_websiteDownloaderOptions.TaskName);
                 m_downloaderInformationStorage.TaskInfo.NErrorsOccur ++;
@@ -700,6 +704,8 @@ namespace RenroVex.Lib
             }
             catch (ThreadAbortException e)
             {
+                if (myHttpWebRequest != null)
+                    myHttpWebRequest.Abort();
                 Debug.WriteLine(e.Message);
             }
             catch (Exception e)

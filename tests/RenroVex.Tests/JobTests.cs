@@ -180,20 +180,23 @@ namespace RenroVex.Tests
         {
             using (TestSite site = new TestSite())
             {
-                site.Page("/", "home");
+                string home = "<a href=\"/a\">a</a> <a href=\"/b\">b</a>";
+                site.Page("/", home);
+                site.Page("/a", null);
+                site.Page("/b", null);
                 string taskPath = site.Task("again", site.Root);
                 Form1 main = Open();
                 main.StartTaskByName("again");
-                WaitFor(() => site.Saved("again").Length == 1);
+                // Both threads wait on an answer, holding the host's two connections, when the task stops.
+                WaitFor(() => { lock (site.Requests) return site.Requests.Contains("/a ") && site.Requests.Contains("/b "); });
                 main.StopTaskByName("again");
                 Assert.True(File.Exists(Path.Combine(taskPath, "WebSiteDownloader.state")));
 
                 int before = site.Requests.Count;
                 main.StartTaskByName("again");
-                WaitFor(() => site.Requests.Count > before);
+                WaitFor(() => { lock (site.Requests) return site.Requests.Skip(before).Contains("/ \"" + home.GetHashCode() + "\""); });
                 main.StopTaskByName("again");
                 Assert.Equal("/ ", site.Requests[0]);
-                Assert.Equal("/ \"" + "home".GetHashCode() + "\"", site.Requests[before]);
                 Assert.Equal(1, new DownloaderInformationStorage.MyTaskInfo().LoadClassFromFile(taskPath).NFilesDownloaded);
             }
         }

@@ -59,8 +59,10 @@ namespace RenroVex.Tests
                 try { c = m_listener.GetContext(); } catch { return; }
                 Tuple<string, string> page;
                 lock (m_pages) m_pages.TryGetValue(c.Request.Url.AbsolutePath, out page);
-                string etag = page == null ? "" : "\"" + page.Item2.GetHashCode() + "\"";
                 lock (Requests) Requests.Add(c.Request.Url.AbsolutePath + " " + c.Request.Headers["If-None-Match"]);
+                if (page != null && page.Item2 == null)
+                    continue;  // a page given no body is left unanswered
+                string etag = page == null ? "" : "\"" + page.Item2.GetHashCode() + "\"";
                 if (page == null)
                     c.Response.StatusCode = 404;
                 else if (c.Request.Headers["If-None-Match"] == etag)
