@@ -642,10 +642,14 @@ namespace RenroVex.Lib
                 string workspace = GetWorkspaceValue();
                 string logFile = workspace + @"\" + taskName + @"\errors.xml";
                 XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(logFile);
-                XmlNode xn = xmlDoc.SelectSingleNode("errors");
-                xn.RemoveAll();
-                xmlDoc.Save(logFile);
+                // Download threads that were just stopped may still be logging to the same file.
+                using (MyLock myLock = new MyLock(m_logLock))
+                {
+                    xmlDoc.Load(logFile);
+                    XmlNode xn = xmlDoc.SelectSingleNode("errors");
+                    xn.RemoveAll();
+                    xmlDoc.Save(logFile);
+                }
             }
             catch (Exception ex)
             {
@@ -664,10 +668,14 @@ namespace RenroVex.Lib
                 string workspace = GetWorkspaceValue();
                 string logFile = workspace + @"\" + taskName + @"\histories.xml";
                 XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(logFile);
-                XmlNode xn = xmlDoc.SelectSingleNode("histories");
-                xn.RemoveAll();
-                xmlDoc.Save(logFile);
+                // Download threads that were just stopped may still be logging to the same file.
+                using (MyLock myLock = new MyLock(m_logLock))
+                {
+                    xmlDoc.Load(logFile);
+                    XmlNode xn = xmlDoc.SelectSingleNode("histories");
+                    xn.RemoveAll();
+                    xmlDoc.Save(logFile);
+                }
             }
             catch (Exception ex)
             {
