@@ -447,9 +447,9 @@ namespace RenroVex.Lib
                     try
                     {
                         // Attribute order as written by LogHistory is title, details, time, so
-                        // index 1 is details, not time. Entries whose details do not parse as a
-                        // date throw, and the inner catch skips them.
-                        DateTime dt = Convert.ToDateTime(node.Attributes[1].Value);
+                        // index 2 is the time the entry was logged. Entries whose time does not
+                        // parse as a date throw, and the inner catch skips them.
+                        DateTime dt = Convert.ToDateTime(node.Attributes[2].Value);
                         bool bShow = false;
                         #region logic
                         // The windows are rolling periods counted back from now. "Today" means the

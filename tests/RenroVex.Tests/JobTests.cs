@@ -258,9 +258,14 @@ namespace RenroVex.Tests
         {
             using (TestSite site = new TestSite())
             {
-                site.Task("h", site.Root);
-                UserSettings.LogHistory(site.Root + "old.html", System.DateTime.Now.AddDays(-3).ToString(), "h");
-                UserSettings.LogHistory(site.Root + "new.html", System.DateTime.Now.ToString(), "h");
+                string file = Path.Combine(site.Task("h", site.Root), "histories.xml");
+                // details is the page's Last-Modified; the report goes by the time the page was fetched
+                UserSettings.LogHistory(site.Root + "old.html", System.DateTime.Now.AddDays(-4).ToString(), "h");
+                XmlDocument logged = new XmlDocument();
+                logged.Load(file);
+                ((XmlElement)logged.SelectSingleNode("histories/history")).SetAttribute("time", System.DateTime.Now.AddDays(-3).ToString());
+                logged.Save(file);
+                UserSettings.LogHistory(site.Root + "new.html", System.DateTime.Now.AddDays(-3).ToString(), "h");
                 Form1 main = Open();
                 ListView histories = Control<ListView>(main, "listViewHistories");
                 Select(main, "h", "更新报告");
