@@ -689,9 +689,14 @@ namespace RenroVex.Lib
                 // Under Mono a stop's abort arrives here; aborting the request frees its connection
                 // to the host for the next start.
                 myHttpWebRequest.Abort();
-                //报错下载
-                UserSettings.LogError("下载"+dri.Url, e.Message, m_websiteDownloaderOptions.TaskName);
-                m_downloaderInformationStorage.TaskInfo.NErrorsOccur ++;
+                // A 304 answer to the conditional request means the saved copy is unchanged, no error
+                HttpWebResponse errorResponse = e.Response as HttpWebResponse;
+                if (errorResponse == null || errorResponse.StatusCode != HttpStatusCode.NotModified)
+                {
+                    //报错下载
+                    UserSettings.LogError("下载"+dri.Url, e.Message, m_websiteDownloaderOptions.TaskName);
+                    m_downloaderInformationStorage.TaskInfo.NErrorsOccur ++;
+                }
                 DownLoadingEvent(
                     this, new DownLoadingEventArgs(dri, DownLoadingEventArgs.ThreadRunState.Downloading, "100%", "Compelete", Thread.CurrentThread.Name, m_websiteDownloaderOptions.TaskName, 0));
             }

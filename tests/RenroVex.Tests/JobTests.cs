@@ -186,6 +186,7 @@ namespace RenroVex.Tests
                 site.Page("/b", null);
                 string taskPath = site.Task("again", site.Root);
                 Form1 main = Open();
+                Select(main, "again");
                 main.StartTaskByName("again");
                 // Both threads wait on an answer, holding the host's two connections, when the task stops.
                 WaitFor(() => { lock (site.Requests) return site.Requests.Contains("/a ") && site.Requests.Contains("/b "); });
@@ -195,7 +196,13 @@ namespace RenroVex.Tests
                 int before = site.Requests.Count;
                 main.StartTaskByName("again");
                 WaitFor(() => { lock (site.Requests) return site.Requests.Skip(before).Contains("/ \"" + home.GetHashCode() + "\""); });
+                // the unchanged page answers 304, which is no error
+                ListView threads = Control<ListView>(main, "listViewThreadsUI");
+                WaitFor(() => threads.Items.Cast<ListViewItem>().Any(i => i.SubItems[3].Text == site.Root && i.SubItems[2].Text == "Compelete"));
                 main.StopTaskByName("again");
+                XmlDocument errors = new XmlDocument();
+                errors.Load(Path.Combine(taskPath, "errors.xml"));
+                Assert.Null(errors.SelectSingleNode("errors/error[@title='下载" + site.Root + "']"));
                 Assert.Equal("/ ", site.Requests[0]);
                 Assert.Equal(1, new DownloaderInformationStorage.MyTaskInfo().LoadClassFromFile(taskPath).NFilesDownloaded);
             }
