@@ -496,7 +496,8 @@ namespace RenroVex
                         treeView1.Nodes.Remove(node);
                         if (tasks.ContainsKey(node.Text))
                         {
-                            tasks.Remove(node.Text);
+                            // Stops it and frees its slot in nCurrentTaskCount as well.
+                            StopTaskByName(node.Text);
                         }
                         // If the deleted task was selected, the status bar is cleared so it no
                         // longer shows a name that is gone.
