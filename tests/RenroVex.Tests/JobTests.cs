@@ -247,6 +247,8 @@ namespace RenroVex.Tests
             {
                 site.Page("/", "home");
                 string taskPath = site.Task("del", site.Root);
+                // a task whose saved state cannot be read stays in the list without running
+                File.WriteAllText(Path.Combine(site.Task("broken", site.Root), "WebSiteDownloader.state"), "");
                 Form1 main = Open();
                 Select(main, "del");
                 main.StartTaskByName("del");
@@ -256,7 +258,13 @@ namespace RenroVex.Tests
                 main.StopTaskByName("del");
                 Answering("Yes", () => Call(main, "删除任务ToolStripMenuItem_Click", null, null));
                 Assert.False(Directory.Exists(taskPath));
-                Assert.Empty(Tree(main).Nodes);
+                Assert.Equal(new[] { "broken" }, Tree(main).Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                Select(main, "broken");
+                try { main.StartTaskByName("broken"); } catch (System.Runtime.Serialization.SerializationException) { }
+                Get<Thread>(Get<SortedList<string, WebsiteDownloader>>(main, "tasks")["broken"], "m_TimeCountThread").Abort();
+                Answering("Yes", () => Call(main, "删除任务ToolStripMenuItem_Click", null, null));
+                Assert.Equal(0, Get<int>(main, "nCurrentTaskCount"));
             }
         }
 
