@@ -541,6 +541,8 @@ namespace RenroVex
 
                     CurrentTaskName = node.Text;
                     toolStripStatusLabel9.Text = node.Text;
+                    // Fills the task figures now, as the timer would, so the child nodes read them
+                    timerTaskStatus_Tick(sender, e);
                     // Rows are blanked rather than removed, so the row indices used by the
                     // download events stay valid.
                     using (MyLock myLock = new MyLock(this.listViewThreadsUI))
