@@ -1047,8 +1047,11 @@ namespace RenroVex
         /// 
         private void toolStripButton14_Click(object sender, EventArgs e)
         {
-            this.SetControlButtonStyle(ButtonStyle.Running);
-            ReStartTaskByName(CurrentTaskName);
+            if (!string.IsNullOrEmpty(CurrentTaskName))
+            {
+                this.SetControlButtonStyle(ButtonStyle.Running);
+                ReStartTaskByName(CurrentTaskName);
+            }
         }
 
         #endregion
