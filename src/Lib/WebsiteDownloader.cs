@@ -282,8 +282,7 @@ namespace RenroVex.Lib
             DownLoadingEvent(
             this, new DownLoadingEventArgs(null, DownLoadingEventArgs.ThreadRunState.Stop, "", "Stop", "", m_websiteDownloaderOptions.TaskName, 0));
 
-            // Returns false even on a successful stop.
-            return false;
+            return true;
         }
 
         /// <summary>
