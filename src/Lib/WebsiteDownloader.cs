@@ -376,7 +376,7 @@ namespace RenroVex.Lib
                 catch (Exception e)
                 {
                     UserSettings.LogError("添加入口URL异常", "详细信息:"+e.Message, m_websiteDownloaderOptions.TaskName);
-                    m_downloaderInformationStorage.TaskInfo.NErrorsOccur ++;
+                    Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NErrorsOccur);
                 }
             }
         }
@@ -610,7 +610,7 @@ namespace RenroVex.Lib
                         // begin read the response content 
                         while ((currentBytesRead = receiveStream.Read(receiveBytes, 0, receiveBytes.Length)) > 0)
                         {
-                            m_downloaderInformationStorage.TaskInfo.NBytesDownloaded += currentBytesRead;
+                            Interlocked.Add(ref m_downloaderInformationStorage.TaskInfo.NBytesDownloaded, currentBytesRead);
                             bytesRead += currentBytesRead;
 
                             bw.Write(receiveBytes, 0, currentBytesRead);
@@ -654,11 +654,11 @@ namespace RenroVex.Lib
                     m_downloaderInformationStorage.AddDownloadedResourceInfo(newInfo);
 
                     if (blnIsNewFile)
-                        m_downloaderInformationStorage.TaskInfo.NFilesDownloaded += 1;
+                        Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NFilesDownloaded);
 
                     UserSettings.LogHistory(dri.Url, String.Format("{0}", lastModified), m_websiteDownloaderOptions.TaskName);
 
-                    m_downloaderInformationStorage.TaskInfo.NUpdateTimes += 1;
+                    Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NUpdateTimes);
                 }
 
                 //Can do next if return is ok
@@ -675,7 +675,7 @@ namespace RenroVex.Lib
                         // their parent.
                         if (m_downloaderInformationStorage.AddUnprocessedUrl(taregetUrl, dri.WebDepth + 1))
                         {
-                            m_downloaderInformationStorage.TaskInfo.NUrlsFound += 1;
+                            Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NUrlsFound);
                         }
                     }
                 }
@@ -694,7 +694,7 @@ namespace RenroVex.Lib
                 {
                     //报错下载
                     UserSettings.LogError("下载"+dri.Url, e.Message, m_websiteDownloaderOptions.TaskName);
-                    m_downloaderInformationStorage.TaskInfo.NErrorsOccur ++;
+                    Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NErrorsOccur);
                 }
                 DownLoadingEvent(
                     this, new DownLoadingEventArgs(dri, DownLoadingEventArgs.ThreadRunState.Downloading, "100%", "Compelete", Thread.CurrentThread.Name, m_websiteDownloaderOptions.TaskName, 0));
@@ -702,7 +702,7 @@ namespace RenroVex.Lib
             catch (IOException e)
             {
                 UserSettings.LogError("创建" + dri.Url, e.Message, m_websiteDownloaderOptions.TaskName);
-                m_downloaderInformationStorage.TaskInfo.NErrorsOccur ++;
+                Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NErrorsOccur);
                 DownLoadingEvent(
                     this, new DownLoadingEventArgs(dri, DownLoadingEventArgs.ThreadRunState.Downloading, "0%", "Fail", Thread.CurrentThread.Name, m_websiteDownloaderOptions.TaskName, 0));
             }
@@ -715,7 +715,7 @@ namespace RenroVex.Lib
             catch (Exception e)
             {
                 UserSettings.LogError("处理" + dri.Url, e.Message, m_websiteDownloaderOptions.TaskName);
-                m_downloaderInformationStorage.TaskInfo.NErrorsOccur ++;
+                Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NErrorsOccur);
                 // Any other failure is logged, counted as an error and also counted as an invalid
                 // URL.
                 AbandonUrl(dri);
@@ -728,7 +728,7 @@ namespace RenroVex.Lib
         /// <param name="dri"></param>
         private void AbandonUrl(DownloadedResourceInformation dri)
         {
-            m_downloaderInformationStorage.TaskInfo.NInvalidUrl++;
+            Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NInvalidUrl);
             DownLoadingEvent(
                 this, new DownLoadingEventArgs(dri, DownLoadingEventArgs.ThreadRunState.Downloading, "0%", "Abandon", Thread.CurrentThread.Name, m_websiteDownloaderOptions.TaskName, 0));
         }
