@@ -190,14 +190,14 @@ namespace RenroVex.Lib
         }
 
         /// <summary>
-        /// Returns "" and not defaultValue when the file or node is missing, because every error is
-        /// swallowed and defaultValue is never read. DownloadFolder is always
+        /// Returns defaultValue when the file or node is missing, because every error is
+        /// swallowed. DownloadFolder is always
         /// "&lt;workspace&gt;\&lt;taskName&gt;\data" and does not come from the file. Even so,
-        /// settings.xml must still load, or "" is returned.
+        /// settings.xml must still load, or defaultValue is returned.
         /// </summary>
         public static string GetValue(string taskName, OptionsType optionsType, string defaultValue)
         {
-            string value = "";
+            string value = defaultValue;
             try
             {
                 string workspace = GetWorkspaceValue();
