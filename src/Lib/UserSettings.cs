@@ -419,7 +419,10 @@ namespace RenroVex.Lib
                 //配置文件被非法修改则清除非法内容
                 string workspace = GetWorkspaceValue();
                 string taskPath = workspace + @"\" + taskName;
-                CreateNewTaskErrorsInfoXML(taskPath);
+                // A file that exists but could not be read, e.g. while another writer holds it,
+                // keeps its entries.
+                if (!(ex is IOException) || ex is FileNotFoundException)
+                    CreateNewTaskErrorsInfoXML(taskPath);
                 return false;
             }
         }
@@ -500,7 +503,9 @@ namespace RenroVex.Lib
                 MessageBox.Show("配置文件被非法更改:" + ex.Message, "提示", MessageBoxButtons.OK);
                 string workspace = GetWorkspaceValue();
                 string taskPath = workspace + @"\" + taskName;
-                CreateNewTaskHistoriesInfoXML(taskPath);
+                // As in ShowErrorsInListView, a file that could not be read keeps its entries.
+                if (!(ex is IOException) || ex is FileNotFoundException)
+                    CreateNewTaskHistoriesInfoXML(taskPath);
             }
         }
 
