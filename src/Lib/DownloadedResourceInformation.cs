@@ -38,7 +38,7 @@ namespace RenroVex.Lib
             get { return m_strUrl; }
             set
             {
-                m_strUrl = Helper.NomarlizeUrl(value);
+                m_strUrl = Helper.NormalizeUrl(value);
             }
         }
 

@@ -33,7 +33,7 @@ namespace RenroVex.Lib
         /// <summary>
         /// 补全 "http://" 协议头, 无路径时补上结尾的 "/"
         /// </summary>
-        public static string NomarlizeUrl(string strURL)
+        public static string NormalizeUrl(string strURL)
         {
             if (!(strURL.ToLower().StartsWith("http://") ||
                strURL.ToLower().StartsWith("https://")))

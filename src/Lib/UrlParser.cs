@@ -56,7 +56,7 @@ namespace RenroVex.Lib
                     }
 
                     //规范化url: 补全协议头, 无路径时补上结尾的 "/"
-                    matchURL = Helper.NomarlizeUrl(matchURL);
+                    matchURL = Helper.NormalizeUrl(matchURL);
                     Uri matchUri = new Uri(matchURL);
                     
                     if (matchUri.Host!= baseUri.Host && m_options.KeepSameServer)

@@ -576,18 +576,18 @@ namespace RenroVex.Lib
 
                     if(m_websiteDownloaderOptions.ExcludeFiles.Length>0)
                     {
-                        bool isExlcuded=false;
+                        bool isExcluded=false;
                         foreach (string word in m_websiteDownloaderOptions.ExcludeFiles)
                         {
                             // Extensions are matched against the lower-cased URL, so entries must
                             // be lower case to match.
                             if (dri.Url.ToLower().EndsWith(word))
                             {
-                                isExlcuded = true;
+                                isExcluded = true;
                                 break;
                             }
                         }
-                        if(isExlcuded)
+                        if(isExcluded)
                         {
                             AbandonUrl(dri);
                             return;
@@ -668,12 +668,12 @@ namespace RenroVex.Lib
                 {
                     UrlParser urlParser = new UrlParser(htmlBody, dri, m_websiteDownloaderOptions);
                     List<string> listUrls = urlParser.ParseUrls();
-                    foreach (string taregetUrl in urlParser.ParseUrls())
+                    foreach (string targetUrl in urlParser.ParseUrls())
                     {
                         // The counter rises only when AddUnprocessedUrl reports the URL as newly
                         // added, so duplicates are not counted; children are one level deeper than
                         // their parent.
-                        if (m_downloaderInformationStorage.AddUnprocessedUrl(taregetUrl, dri.WebDepth + 1))
+                        if (m_downloaderInformationStorage.AddUnprocessedUrl(targetUrl, dri.WebDepth + 1))
                         {
                             Interlocked.Increment(ref m_downloaderInformationStorage.TaskInfo.NUrlsFound);
                         }
