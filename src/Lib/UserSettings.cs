@@ -145,14 +145,14 @@ namespace RenroVex.Lib
         /// items, items without a Checked attribute, and any error all leave the result as it was,
         /// which is "" if nothing was added.
         /// </summary>
-        public static string GetMIMETypes(string _taskName)
+        public static string GetMIMETypes(string taskName)
         {
             string types = "";
             try
             {
 
                 string workspace = GetWorkspaceValue();
-                string taskPath = workspace + @"\" + _taskName;
+                string taskPath = workspace + @"\" + taskName;
                 if (File.Exists(taskPath + @"\settings.xml"))
                 {
                     XmlDocument xmlDoc = new XmlDocument();
@@ -723,14 +723,14 @@ namespace RenroVex.Lib
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(logFile);
                     XmlNode xn = xmlDoc.SelectSingleNode("histories");
-                    XmlElement newError = xmlDoc.CreateElement("history");
-                    newError.SetAttribute("title", title);
-                    newError.SetAttribute("details", details);
+                    XmlElement newHistory = xmlDoc.CreateElement("history");
+                    newHistory.SetAttribute("title", title);
+                    newHistory.SetAttribute("details", details);
                     // Attributes are written in the order title, details, time. The display code reads
                     // them by index, so changing this order changes which value is shown in each
                     // column.
-                    newError.SetAttribute("time", (DateTime.Now).ToString());
-                    xn.AppendChild(newError);
+                    newHistory.SetAttribute("time", (DateTime.Now).ToString());
+                    xn.AppendChild(newHistory);
                     xmlDoc.Save(logFile);
                 }
             }
@@ -753,87 +753,87 @@ namespace RenroVex.Lib
                 XmlElement root = xmlDoc.CreateElement("settings");
                 xmlDoc.AppendChild(root);
                 //task name
-                XmlNode xn1 = xmlDoc.CreateElement("taskName");
-                xn1.InnerText = taskName;
-                root.AppendChild(xn1);
+                XmlNode taskNameNode = xmlDoc.CreateElement("taskName");
+                taskNameNode.InnerText = taskName;
+                root.AppendChild(taskNameNode);
                 //spider download type
-                XmlNode dFolderType = xmlDoc.CreateElement("downloadType");
+                XmlNode downloadTypeNode = xmlDoc.CreateElement("downloadType");
                 // The download type is stored as its integer value, not its name, so renumbering
                 // DownloadType changes the meaning of existing files.
-                dFolderType.InnerText = ((int)downloadType).ToString();
-                root.AppendChild(dFolderType);
+                downloadTypeNode.InnerText = ((int)downloadType).ToString();
+                root.AppendChild(downloadTypeNode);
                 //specified folder
-                XmlNode specifiedF = xmlDoc.CreateElement("specifiedFolder");
-                specifiedF.InnerText = "";
-                root.AppendChild(specifiedF);
+                XmlNode specifiedFolderNode = xmlDoc.CreateElement("specifiedFolder");
+                specifiedFolderNode.InnerText = "";
+                root.AppendChild(specifiedFolderNode);
                 //grab typy
-                XmlNode xn2 = xmlDoc.CreateElement("grabType");
-                xn2.InnerText = grabType;
-                root.AppendChild(xn2);
+                XmlNode grabTypeNode = xmlDoc.CreateElement("grabType");
+                grabTypeNode.InnerText = grabType;
+                root.AppendChild(grabTypeNode);
                 //urls
-                XmlNode urlsChild = xmlDoc.CreateElement("Urls");
-                root.AppendChild(urlsChild);
+                XmlNode urlsNode = xmlDoc.CreateElement("Urls");
+                root.AppendChild(urlsNode);
                 for (int i = 0; i < urls.Count; i++)
                 {
                     XmlNode urlNode = xmlDoc.CreateElement("url");
                     urlNode.InnerText = urls[i];
-                    urlsChild.AppendChild(urlNode);
+                    urlsNode.AppendChild(urlNode);
                 }
                 //max page depth
-                XmlNode xn3 = xmlDoc.CreateElement("pageDepth");
-                xn3.InnerText = "100";
-                root.AppendChild(xn3);
+                XmlNode pageDepthNode = xmlDoc.CreateElement("pageDepth");
+                pageDepthNode.InnerText = "100";
+                root.AppendChild(pageDepthNode);
                 //max length of url
-                XmlNode xn4 = xmlDoc.CreateElement("maxLinkLength");
-                xn4.InnerText = "150";
-                root.AppendChild(xn4);
+                XmlNode maxLinkLengthNode = xmlDoc.CreateElement("maxLinkLength");
+                maxLinkLengthNode.InnerText = "150";
+                root.AppendChild(maxLinkLengthNode);
                 //thread count
-                XmlNode xn5 = xmlDoc.CreateElement("threadCount");
-                xn5.InnerText = "10";
-                root.AppendChild(xn5);
-                XmlNode timeResChild = xmlDoc.CreateElement("timeRestrictions");
-                root.AppendChild(timeResChild);
+                XmlNode threadCountNode = xmlDoc.CreateElement("threadCount");
+                threadCountNode.InnerText = "10";
+                root.AppendChild(threadCountNode);
+                XmlNode timeRestrictionsNode = xmlDoc.CreateElement("timeRestrictions");
+                root.AppendChild(timeRestrictionsNode);
                 XmlElement grabIntervalNode = xmlDoc.CreateElement("grabInterval");
                 grabIntervalNode.InnerText = Convert.ToString(grabInterval);
                 grabIntervalNode.SetAttribute("unit", "minute(s)");
-                timeResChild.AppendChild(grabIntervalNode);
+                timeRestrictionsNode.AppendChild(grabIntervalNode);
                 XmlElement queueEmptyNode = xmlDoc.CreateElement("sleepTimeWhenRefsQueueEmpty");
                 queueEmptyNode.InnerText = "2";
                 queueEmptyNode.SetAttribute("unit", "second(s)");
-                timeResChild.AppendChild(queueEmptyNode);
+                timeRestrictionsNode.AppendChild(queueEmptyNode);
                 XmlElement twoConnectionNode = xmlDoc.CreateElement("sleepTimeBetweenTwoConnections");
                 twoConnectionNode.InnerText = "1";
                 twoConnectionNode.SetAttribute("unit", "second(s)");
-                timeResChild.AppendChild(twoConnectionNode);
+                timeRestrictionsNode.AppendChild(twoConnectionNode);
                 XmlElement connectionTimeout = xmlDoc.CreateElement("connectionTimeout");
                 connectionTimeout.InnerText = "20";
                 connectionTimeout.SetAttribute("unit", "second(s)");
-                timeResChild.AppendChild(connectionTimeout);
+                timeRestrictionsNode.AppendChild(connectionTimeout);
                 //exclusions
-                XmlNode excluChild = xmlDoc.CreateElement("exclusions");
-                root.AppendChild(excluChild);
+                XmlNode exclusionsNode = xmlDoc.CreateElement("exclusions");
+                root.AppendChild(exclusionsNode);
                 //exclude words
-                XmlNode excluChild1 = xmlDoc.CreateElement("excludeWords");
-                excluChild.AppendChild(excluChild1);
+                XmlNode excludeWordsNode = xmlDoc.CreateElement("excludeWords");
+                exclusionsNode.AppendChild(excludeWordsNode);
                 //exclude hosts
-                XmlNode excluChild2 = xmlDoc.CreateElement("excludeHosts");
-                excluChild.AppendChild(excluChild2);
+                XmlNode excludeHostsNode = xmlDoc.CreateElement("excludeHosts");
+                exclusionsNode.AppendChild(excludeHostsNode);
                 //excude files extension
-                XmlNode excluChild3 = xmlDoc.CreateElement("excludeFilesExt");
-                excluChild.AppendChild(excluChild3);
-                XmlNode excluChild4 = xmlDoc.CreateElement("LinkIncludeWords");
-                excluChild.AppendChild(excluChild4);
-                XmlNode xn6 = xmlDoc.CreateElement("keepSameUrlServer");
-                xn6.InnerText = "True";
-                root.AppendChild(xn6);
-                XmlNode xn7 = xmlDoc.CreateElement("keepConnectionAlive");
-                xn7.InnerText = "False";
-                root.AppendChild(xn7);
-                XmlNode xn8 = xmlDoc.CreateElement("isAllowAllMIMETypes");
-                xn8.InnerText = "True";
-                root.AppendChild(xn8);
-                XmlNode xn9 = xmlDoc.CreateElement("allowMIMETypes");
-                root.AppendChild(xn9);
+                XmlNode excludeFilesExtNode = xmlDoc.CreateElement("excludeFilesExt");
+                exclusionsNode.AppendChild(excludeFilesExtNode);
+                XmlNode linkIncludeWordsNode = xmlDoc.CreateElement("LinkIncludeWords");
+                exclusionsNode.AppendChild(linkIncludeWordsNode);
+                XmlNode keepSameUrlServerNode = xmlDoc.CreateElement("keepSameUrlServer");
+                keepSameUrlServerNode.InnerText = "True";
+                root.AppendChild(keepSameUrlServerNode);
+                XmlNode keepConnectionAliveNode = xmlDoc.CreateElement("keepConnectionAlive");
+                keepConnectionAliveNode.InnerText = "False";
+                root.AppendChild(keepConnectionAliveNode);
+                XmlNode isAllowAllMIMETypesNode = xmlDoc.CreateElement("isAllowAllMIMETypes");
+                isAllowAllMIMETypesNode.InnerText = "True";
+                root.AppendChild(isAllowAllMIMETypesNode);
+                XmlNode allowMIMETypesNode = xmlDoc.CreateElement("allowMIMETypes");
+                root.AppendChild(allowMIMETypesNode);
 
                 xmlDoc.Save(taskPath + @"\settings.xml");
             }
