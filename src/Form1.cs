@@ -582,8 +582,6 @@ namespace RenroVex
                     {
                         // Selecting a task node itself always shows the download monitor tab.
                         tabControl1.SelectedIndex = 0;
-                        string name = toolStripStatusLabel9.Text;
-                        name = name.Trim();
                     }
                     else if (treeView1.SelectedNode.Level == 1)
                     {
@@ -648,7 +646,6 @@ namespace RenroVex
                             string r = sr.ReadToEnd();
                             richTextBox2.Text = r;
                             sr.Close();
-                            FileInfo fi = new FileInfo(fileName);
                             toolStripLabelTxtType.Text = "HTML源文件";
                         }
                     }

@@ -107,8 +107,7 @@ namespace RenroVex.Lib
         /// <param name="node2">目标节点</param>
         public int Compare(BinaryTreeNode node1, BinaryTreeNode node2)
         {
-            int nResult = node1.data.Compare(node2.data);
-            return nResult;
+            return node1.data.Compare(node2.data);
         }
         /// <summary>
         /// 中序遍历打印二叉树

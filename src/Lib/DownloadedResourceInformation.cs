@@ -25,9 +25,7 @@ namespace RenroVex.Lib
         {
             // Case-insensitive ordering; this comparison is the key for the sorted tree, so two
             // URLs differing only in case count as the same resource.
-            int nResult =string.Compare(Url, other.Url, true);
-
-            return nResult;
+            return string.Compare(Url, other.Url, true);
         }
 
         /// <summary>

@@ -208,8 +208,7 @@ namespace RenroVex.Lib
                 switch (optionsType)
                 {
                     case OptionsType.DownloadFolder:
-                        string downloadPath = taskPath + @"\data";
-                        value = downloadPath;
+                        value = taskPath + @"\data";
                         break;
                     case OptionsType.MaxWebDepthGrab:
                         xn = xmlDoc.SelectSingleNode("settings/pageDepth");
@@ -520,7 +519,7 @@ namespace RenroVex.Lib
                 // This load only checks that settings.xml parses. The URLs are read again by
                 // GetUrlsSpecified, which shows its own message on failure.
                 xmlDoc.Load(settingsFile);
-                List<string> urls = new List<string>(); ;
+                List<string> urls = new List<string>();
                 GetUrlsSpecified(ref urls, taskName);
                 for (int i = 0; i < urls.Count; i++)
                 {
@@ -584,7 +583,7 @@ namespace RenroVex.Lib
                     {
                         XmlAttribute checkAtr = node.Attributes["Checked"];
                         if (checkAtr != null)
-                            lvi.Checked = checkAtr.Value.ToLower() == "true" ? true : false;
+                            lvi.Checked = checkAtr.Value.ToLower() == "true";
                     }
                 }
             }
@@ -702,7 +701,7 @@ namespace RenroVex.Lib
                     XmlElement newError = xmlDoc.CreateElement("error");
                     // The time is written with the current culture's format. It is read back only on
                     // display, and reading it under a different culture may fail.
-                    newError.SetAttribute("time", (DateTime.Now).ToString());
+                    newError.SetAttribute("time", DateTime.Now.ToString());
                     newError.SetAttribute("title", strTitle);
                     newError.SetAttribute("details", strDetails);
                     xn.AppendChild(newError);
@@ -729,7 +728,7 @@ namespace RenroVex.Lib
                     // Attributes are written in the order title, details, time. The display code reads
                     // them by index, so changing this order changes which value is shown in each
                     // column.
-                    newHistory.SetAttribute("time", (DateTime.Now).ToString());
+                    newHistory.SetAttribute("time", DateTime.Now.ToString());
                     xn.AppendChild(newHistory);
                     xmlDoc.Save(logFile);
                 }

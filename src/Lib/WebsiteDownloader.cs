@@ -667,7 +667,6 @@ namespace RenroVex.Lib
                                             || m_websiteDownloaderOptions.DownLoadType == DownloadType.DownloadSingleWebsite))
                 {
                     UrlParser urlParser = new UrlParser(htmlBody, dri, m_websiteDownloaderOptions);
-                    List<string> listUrls = urlParser.ParseUrls();
                     foreach (string targetUrl in urlParser.ParseUrls())
                     {
                         // The counter rises only when AddUnprocessedUrl reports the URL as newly
