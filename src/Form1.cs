@@ -473,7 +473,7 @@ namespace RenroVex
             TreeNode node = treeView1.SelectedNode;
             if ((node != null) && (node.Level == 0))
             {
-                string taskName;
+                string taskDir;
 
                 // A task that is still running cannot be deleted. A task that is only listed on
                 // disk, and not in tasks, can be deleted.
@@ -492,7 +492,7 @@ namespace RenroVex
                     {
                         // The path is taken before the node is removed from the tree. The node's
                         // Text stays readable after removal and is used by the checks that follow.
-                        taskName = UserSettings.GetWorkspaceValue() + "\\" + node.Text.Trim();
+                        taskDir = UserSettings.GetWorkspaceValue() + "\\" + node.Text.Trim();
                         treeView1.Nodes.Remove(node);
                         if (tasks.ContainsKey(node.Text))
                         {
@@ -508,7 +508,7 @@ namespace RenroVex
                         }
                         // The whole task folder is deleted, including settings, history, errors
                         // and downloaded data.
-                        Directory.Delete(taskName, true);
+                        Directory.Delete(taskDir, true);
                     }
                     catch (Exception exp)
                     {
