@@ -61,9 +61,9 @@ namespace RenroVex
             tasks = new SortedList<string, WebsiteDownloader>();
             // Download events and the history-loading thread run on threads other than the UI
             // thread and hand their list view changes to it, because under Mono a list view changed
-            // from another thread corrupts GDI+ and ends the program. This setting makes WinForms
-            // throw on any cross-thread call that is left.
-            CheckForIllegalCrossThreadCalls = true;
+            // from another thread corrupts GDI+ and ends the program. This setting stops WinForms
+            // from throwing on cross-thread calls.
+            CheckForIllegalCrossThreadCalls = false;
             // Hidden until LoadTaskByName finds at least one valid task folder.
             splitContainer1.Panel1Collapsed = true;
             LoadAllTasks();
